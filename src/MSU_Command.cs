@@ -126,7 +126,7 @@ namespace MeeterSetupper
             BinaryWriter res = new BinaryWriter(new MemoryStream(length));
             for (int i = 0; i < length; ++i)
                 res.Write((byte)m_port.ReceiveByte());
-            return ((MemoryStream)res.BaseStream).ToArray();
+            return m_data = ((MemoryStream)res.BaseStream).ToArray();
         }
     }
 }

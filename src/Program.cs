@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace MeeterSetupper
+{
+    static class Program
+    {
+        /// <summary>
+        /// Точка входа приложения
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormMain());
+        }
+    }
+}
