@@ -37,12 +37,13 @@ namespace MeeterSetupper
             // paranoic code
             try
             {
-                // Fields are assigned one at a time. If a later parse fails, the earlier fields
-                // stay changed, and the dialog still closes with OK.
+                // Fields are assigned one at a time. Only the bit rate can be typed, and it is
+                // parsed first; the dialog closes with OK only when all of them are taken.
                 m_portConf.BaudRate = Int32.Parse(comboBoxBitRate.Text);
                 m_portConf.Parity = (Parity)Enum.Parse(typeof(Parity), comboBoxParity.Text);
                 m_portConf.DataBits = Int32.Parse(comboBoxDataBits.Text);
                 m_portConf.StopBits = (StopBits)Enum.Parse(typeof(StopBits), comboBoxStopBits.Text);
+                DialogResult = DialogResult.OK;
             }
             catch (Exception exception)
             {

@@ -7,7 +7,7 @@ namespace MeeterSetupper.Tests
 {
     public class FormCommSetupTests
     {
-        static MSU_CommPort.COMM_PORT_CONFIGURATION Pick(string bitRate, string parity, string dataBits, string stopBits, string button)
+        static MSU_CommPort.COMM_PORT_CONFIGURATION Pick(string bitRate, string parity, string dataBits, string stopBits, string button, out DialogResult result)
         {
             MSU_CommPort.COMM_PORT_CONFIGURATION conf = new MSU_CommPort.COMM_PORT_CONFIGURATION
             {
@@ -24,6 +24,7 @@ namespace MeeterSetupper.Tests
                 form.Controls["comboBoxDataBits"].Text = dataBits;
                 form.Controls["comboBoxStopBits"].Text = stopBits;
                 ((Button)form.Controls[button]).PerformClick();
+                result = form.DialogResult;
             }
             return conf;
         }
@@ -33,26 +34,29 @@ namespace MeeterSetupper.Tests
         {
             TestMeter.OnUiThread(() =>
             {
-                MSU_CommPort.COMM_PORT_CONFIGURATION conf = Pick("115200", "Even", "7", "Two", "buttonOk");
+                MSU_CommPort.COMM_PORT_CONFIGURATION conf = Pick("115200", "Even", "7", "Two", "buttonOk", out DialogResult result);
                 Assert.Equal(115200, conf.BaudRate);
                 Assert.Equal(Parity.Even, conf.Parity);
                 Assert.Equal(7, conf.DataBits);
                 Assert.Equal(StopBits.Two, conf.StopBits);
+                Assert.Equal(DialogResult.OK, result);
 
-                conf = Pick("115200", "Even", "7", "Two", "buttonCancel");
+                conf = Pick("115200", "Even", "7", "Two", "buttonCancel", out result);
                 Assert.Equal(9600, conf.BaudRate);
                 Assert.Equal(Parity.None, conf.Parity);
             });
         }
 
         [Fact]
-        public void DialogShowsParseErrorOfBitRate()
+        public void DialogShowsParseErrorOfBitRateAndStaysOpen()
         {
             List<string> messages = new List<string>();
             TestMeter.OnUiThread(() =>
             {
+                DialogResult result;
                 using (TestMeter.CloseMessageBoxes(messages))
-                    Assert.Equal(9600, Pick("fast", "Even", "7", "Two", "buttonOk").BaudRate);
+                    Assert.Equal(9600, Pick("fast", "Even", "7", "Two", "buttonOk", out result).BaudRate);
+                Assert.Equal(DialogResult.None, result);
             });
             Assert.Single(messages);
         }
