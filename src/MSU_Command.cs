@@ -28,7 +28,7 @@ namespace MeeterSetupper
         {
             // Any stale bytes are discarded before sending, so that an earlier late reply cannot
             // be parsed as the answer to this command.
-            Flash();
+            Flush();
             m_port.SendBlock(Encoding.ASCII.GetBytes(command));
             if (block != null) 
                 m_port.SendBlock(block);
@@ -45,7 +45,7 @@ namespace MeeterSetupper
 
             string binstr = String.Format("%{0};", count);
 
-            Flash();
+            Flush();
             m_port.SendBlock(Encoding.ASCII.GetBytes(binstr));
             m_port.SendBlock(block, count);
             return ReceiveResponse();
@@ -70,7 +70,7 @@ namespace MeeterSetupper
             return false;
         }
 
-        protected void Flash()
+        protected void Flush()
         {
             m_port.Purge();
         }
