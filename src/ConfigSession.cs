@@ -105,8 +105,7 @@ namespace MeeterSetupper
 
         protected string[] sendGetCommand(int id)
         {
-            string[] ret = m_cmdSession.SendCommand(string.Format("#cfg:get,{0}\r", id));
-            return ret;
+            return m_cmdSession.SendCommand(string.Format("#cfg:get,{0}\r", id));
         }
 
         protected void sendSetCommand(int id, string configuration)
