@@ -1,4 +1,4 @@
-// Stand-in for the meter: not the device, only its ASCII protocol as shared/PLAN.md gives it.
+// Stand-in for the meter: not the device, only the ASCII protocol that the program talks to it.
 // Reads standard input byte by byte and answers each command on standard output at once.
 using System;
 using System.Collections.Generic;
